@@ -1,0 +1,9 @@
+namespace NotificationScripts
+{
+    /// <summary>
+    /// What a posted notification carries to its observers.
+    /// </summary>
+    public class Notification
+    {
+    }
+}
